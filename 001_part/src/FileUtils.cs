@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using MelneRel.Elvolix.DAL;
 using MelneRel.Elvolix.DAL.DatabaseSpecific;
 using System.Web;
 using System.Security.Cryptography;
