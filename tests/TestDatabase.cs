@@ -7,7 +7,7 @@ using Mono.Data.Sqlite;
 namespace Elvolix.Tests
 {
     /// <summary>A SQLite database made from the setup helper's Elvolix.sql, filled by the tests.</summary>
-    internal class TestDatabase
+    public class TestDatabase
     {
         public readonly string ConnectionString;
         private readonly string _sqliteConnectionString;

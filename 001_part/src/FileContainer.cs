@@ -167,8 +167,9 @@ public class FileContainer
             _fileId = file.Id;
             _hash = file.Hash;
             _sourceUrl = file.SourceUrl;
-            // Tags are joined with a trailing space, for example "a b ". Each fetch appends, so a
-            // second fetch would duplicate the list.
+            // Tags are joined with a trailing space, for example "a b ". The list is rebuilt on
+            // each fetch.
+            _tags = string.Empty;
             foreach (TagEntity tag in file.Tags)
             {
                 _tags += tag.Tag + " ";

@@ -94,7 +94,7 @@ public class SearchService : System.Web.Services.WebService {
         for (int i = 0; i < hits.Length(); i++)
         {
             // limit results to max number of hits
-            if ((i) > maxNoOfHits)
+            if (i >= maxNoOfHits)
             {
                 break;
             }
