@@ -12,15 +12,19 @@ namespace Elvolix.Tests
         public readonly string ConnectionString;
         private readonly string _sqliteConnectionString;
 
-        public TestDatabase()
+        public TestDatabase() : this(Path.Combine(Path.GetTempPath(), "elvolix-" + Guid.NewGuid().ToString("N") + ".db"))
         {
-            string file = Path.Combine(Path.GetTempPath(), "elvolix-" + Guid.NewGuid().ToString("N") + ".db");
-            ConnectionString = "Data Source=" + file;
-            _sqliteConnectionString = "Data Source=" + file + ";BinaryGUID=False";
             foreach (string batch in Regex.Split(SqlHelper.GetSql("Elvolix.sql"), "GO\r\n"))
             {
                 Execute(batch);
             }
+        }
+
+        /// <summary>An existing database file.</summary>
+        public TestDatabase(string file)
+        {
+            ConnectionString = "Data Source=" + file;
+            _sqliteConnectionString = "Data Source=" + file + ";BinaryGUID=False";
         }
 
         public void Execute(string sql, params object[] values)
