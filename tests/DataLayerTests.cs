@@ -70,6 +70,24 @@ namespace Elvolix.Tests
             Assert.Equal(string.Empty, file.Hash);
         }
 
+        private class RejectingValidator : MelneRel.Elvolix.DAL.ValidatorClasses.FileValidator
+        {
+            public override bool Validate(int fieldIndex, object value)
+            {
+                return !"rejected".Equals(value);
+            }
+        }
+
+        [Fact]
+        public void SetNewFieldValueLeavesAValueTheValidatorRejects()
+        {
+            FileEntity file = new FileEntity(new RejectingValidator());
+            file.Hash = "kept";
+
+            Assert.False(file.SetNewFieldValue((int)FileFieldIndex.Hash, "rejected"));
+            Assert.Equal("kept", file.Hash);
+        }
+
         [Fact]
         public void GeneralEntityFactoryCreatesEachEntityType()
         {

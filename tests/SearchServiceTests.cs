@@ -23,6 +23,7 @@ namespace Elvolix.Tests
                 AddIndexedFile("shared/docs", "~$gamma.txt", "apple", DateTime.Now, 10);
                 AddIndexedFile("shared/docs", "gone.txt", "apple", DateTime.Now, 10, false);
                 AddIndexedFile("private", "delta.txt", "apple", DateTime.Now, 10);
+                AddIndexedFile("shared2", "epsilon.txt", "apple", DateTime.Now, 10);
             }
         }
 
@@ -71,7 +72,7 @@ namespace Elvolix.Tests
         }
 
         [Fact]
-        public void MissingTildeAndUnsharedFilesAreLeftOut()
+        public void MissingTildeAndUnsharedFilesAreLeftOutEvenBesideAShare()
         {
             Assert.Equal(new[] { "alpha.txt", "beta.txt" }, Names(_site.Search("apple")));
         }
@@ -105,7 +106,7 @@ namespace Elvolix.Tests
             _site.Search("apple");
 
             string log = File.ReadAllText(Path.Combine(_site.Root, "ServerLog.txt"));
-            Assert.Contains("Search for term body:apple returned 5 hit(s).", log);
+            Assert.Contains("Search for term body:apple returned 6 hit(s).", log);
             Assert.Contains("File does not exists: " + Path.Combine(_site.Root, "shared/docs") + "\\gone.txt", log);
             Assert.Contains("Path is not shared: " + Path.Combine(_site.Root, "private"), log);
         }
