@@ -45,7 +45,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		int FieldIndex { get; }
 		object CurrentValue { get; }
 		bool IsNull { get; }
-		bool IsChanged { get; }
 	}
 
 	/// <summary>A field of an adapter-style entity.</summary>
@@ -90,7 +89,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private readonly int _fieldIndex;
 		private object _currentValue;
 		private bool _isNull = true;
-		private bool _isChanged;
 
 		public EntityField2(string name, string containingObjectName, Type dataType, object defaultValue, bool isPrimaryKey, int fieldIndex, int maxLength, int scale, int precision, bool isForeignKey, bool isReadOnly, bool isNullable)
 		{
@@ -106,16 +104,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public int FieldIndex { get { return _fieldIndex; } }
 		/// <summary>True when the value read from the database, or none read yet, is null.</summary>
 		public bool IsNull { get { return _isNull; } }
-		public bool IsChanged { get { return _isChanged; } }
 
 		public object CurrentValue
 		{
 			get { return _currentValue; }
-			set
-			{
-				_currentValue = value;
-				_isChanged = true;
-			}
+			set { _currentValue = value; }
 		}
 
 		/// <summary>Sets the value read from storage.</summary>
@@ -123,7 +116,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			_currentValue = ConvertValue(value, _dataType);
 			_isNull = _currentValue == null;
-			_isChanged = false;
 		}
 
 		/// <summary>Turns a value read from a database or XML into the field's type.</summary>
