@@ -151,7 +151,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			List<object[]> rows = new List<object[]>();
 			using(IDbCommand command = OpenConnection().CreateCommand())
 			{
-				string[] columns = Array.ConvertAll(persistenceInfos, p => "[" + p.SourceObjectName + "].[" + p.SourceColumnName + "]");
+				string[] columns = Array.ConvertAll(persistenceInfos, QualifiedColumnName);
 				string sql = "SELECT " + string.Join(", ", columns) + " FROM [" + persistenceInfos[0].SourceObjectName + "]";
 				string where = filter == null ? string.Empty : filter.ToQueryText(this, command);
 				if(where.Length > 0)
@@ -179,6 +179,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				}
 			}
 			return rows;
+		}
+
+		/// <summary>The column as [table].[column].</summary>
+		internal static string QualifiedColumnName(IFieldPersistenceInfo persistenceInfo)
+		{
+			return "[" + persistenceInfo.SourceObjectName + "].[" + persistenceInfo.SourceColumnName + "]";
 		}
 
 		private SqliteConnection OpenConnection()

@@ -51,8 +51,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public string ToQueryText(DataAccessAdapterBase adapter, IDbCommand command)
 		{
-			IFieldPersistenceInfo persistenceInfo = _persistenceInfo ?? adapter.GetFieldPersistenceInfo(_field);
-			string column = "[" + persistenceInfo.SourceObjectName + "].[" + persistenceInfo.SourceColumnName + "]";
+			string column = DataAccessAdapterBase.QualifiedColumnName(_persistenceInfo ?? adapter.GetFieldPersistenceInfo(_field));
 			bool equal = _comparisonOperator == ComparisonOperator.Equal;
 			if(_value == null)
 			{
