@@ -12,7 +12,7 @@ namespace Elvolix.Tests
     /// <summary>The search site, copied with its bin folder into a temporary folder and hosted in-process by ASP.NET, with an index and a database the tests write.</summary>
     public class SearchSite : IDisposable
     {
-        public readonly string Root = Path.Combine(Path.GetTempPath(), "elvolix-site-" + Guid.NewGuid().ToString("N"));
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "Elvolix-site-" + Guid.NewGuid().ToString("N"));
         public readonly TestDatabase Database = new TestDatabase();
         private readonly SiteRunner _runner;
         private readonly L.Index.IndexWriter _indexWriter;

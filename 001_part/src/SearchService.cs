@@ -36,7 +36,7 @@ public class SearchService : System.Web.Services.WebService {
 	public FileContainer[] SearchResults(string address, string queryTerm, string dateCriteria, DateTime dateValue, string sizeCriteria, string sizeValue, int maxNoOfHits)
     {
         // The log file is in the physical root that the pipeline stored in Context.Items.
-        string logPath = Context.Items["physicalPath"].ToString().ToLower() + "\\ServerLog.txt";
+        string logPath = Context.Items["physicalPath"].ToString() + "\\ServerLog.txt";
 
         string debug = "false";
         bool isDebug = false;
