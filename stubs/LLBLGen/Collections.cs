@@ -127,7 +127,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return forDesigner ? TypeDescriptor.GetProperties(typeOfEntity, browsable) : TypeDescriptor.GetProperties(instance, browsable);
 		}
 
-		/// <summary>Writes the entities and their non-null field values as XML.</summary>
+		/// <summary>Writes the entities, with their field values and member collections, as XML.</summary>
 		protected void WriteXml(XmlFormatAspect aspects, out string xml)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -141,34 +141,22 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				{
 					writer.WriteAttributeString("Factory", _entityFactoryToUse.GetType().AssemblyQualifiedName);
 				}
-				foreach(IEntity2 entity in this)
-				{
-					writer.WriteStartElement(entity.LLBLGenProEntityName);
-					writer.WriteAttributeString("Type", entity.GetType().AssemblyQualifiedName);
-					for(int i = 0; i < entity.Fields.Count; i++)
-					{
-						IEntityField2 field = entity.Fields[i];
-						if(field.CurrentValue == null)
-						{
-							continue;
-						}
-						string text = EntityField2.ToXmlText(field.CurrentValue);
-						writer.WriteStartElement(field.Name);
-						if((aspects & XmlFormatAspect.MLTextInCDataBlocks) != 0 && text.Contains("\n"))
-						{
-							writer.WriteCData(text);
-						}
-						else
-						{
-							writer.WriteString(text);
-						}
-						writer.WriteEndElement();
-					}
-					writer.WriteEndElement();
-				}
+				WriteEntities(writer, aspects);
 				writer.WriteEndElement();
 			}
 			xml = builder.ToString();
+		}
+
+		/// <summary>Writes each entity as an element named after the entity, with its type and its XML.</summary>
+		internal void WriteEntities(XmlWriter writer, XmlFormatAspect aspects)
+		{
+			foreach(IEntity2 entity in this)
+			{
+				writer.WriteStartElement(entity.LLBLGenProEntityName);
+				writer.WriteAttributeString("Type", entity.GetType().AssemblyQualifiedName);
+				((EntityBase2)entity).WriteXml(writer, aspects);
+				writer.WriteEndElement();
+			}
 		}
 
 		/// <summary>Reads the entities written by WriteXml, inside the element the reader is on.</summary>
@@ -186,35 +174,31 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				_entityFactoryToUse = (IEntityFactory2)Activator.CreateInstance(Type.GetType(factoryTypeName, true));
 			}
-			if(reader.IsEmptyElement)
+			foreach(IEntity2 entity in ReadEntities(reader))
 			{
-				reader.Read();
-			}
-			else
-			{
-				reader.ReadStartElement();
-				while(reader.MoveToContent() == XmlNodeType.Element)
-				{
-					EntityBase2 entity = (EntityBase2)Activator.CreateInstance(Type.GetType(reader.GetAttribute("Type"), true));
-					object[] values = new object[entity.Fields.Count];
-					bool entityIsEmpty = reader.IsEmptyElement;
-					reader.ReadStartElement();
-					if(!entityIsEmpty)
-					{
-						while(reader.MoveToContent() == XmlNodeType.Element)
-						{
-							IEntityField2 field = entity.Fields[reader.LocalName];
-							values[field.FieldIndex] = reader.ReadElementContentAsString();
-						}
-						reader.ReadEndElement();
-					}
-					entity.SetStoredValues(values);
-					Add(entity);
-				}
-				reader.ReadEndElement();
+				Add(entity);
 			}
 			reader.MoveToContent();
 			reader.ReadEndElement();
+		}
+
+		/// <summary>Reads the entities written by WriteEntities, inside the element the reader is on, and that element's end.</summary>
+		internal static List<IEntity2> ReadEntities(XmlReader reader)
+		{
+			List<IEntity2> entities = new List<IEntity2>();
+			bool isEmpty = reader.IsEmptyElement;
+			reader.ReadStartElement();
+			if(!isEmpty)
+			{
+				while(reader.MoveToContent() == XmlNodeType.Element)
+				{
+					EntityBase2 entity = (EntityBase2)Activator.CreateInstance(Type.GetType(reader.GetAttribute("Type"), true));
+					entity.ReadXml(reader);
+					entities.Add(entity);
+				}
+				reader.ReadEndElement();
+			}
+			return entities;
 		}
 
 		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)

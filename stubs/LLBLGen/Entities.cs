@@ -2,10 +2,14 @@
 // fields and the attributes the generated data layer uses.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
 
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
@@ -214,7 +218,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 	/// <summary>Base class of the generated entities: field values, change tracking, validation and serialization.</summary>
 	[Serializable]
-	public abstract class EntityBase2 : IEntity2, ISerializable
+	public abstract class EntityBase2 : IEntity2, ISerializable, IXmlSerializable
 	{
 		private readonly string _entityName;
 		private IEntityFields2 _fields;
@@ -332,6 +336,99 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			info.AddValue("_fields", _fields);
 			info.AddValue("_isNew", _isNew);
 			info.AddValue("_validator", _validator);
+		}
+
+		XmlSchema IXmlSerializable.GetSchema()
+		{
+			return null;
+		}
+
+		void IXmlSerializable.WriteXml(XmlWriter writer)
+		{
+			WriteXml(writer, XmlFormatAspect.DatesInXmlDataType | XmlFormatAspect.MLTextInCDataBlocks);
+		}
+
+		void IXmlSerializable.ReadXml(XmlReader reader)
+		{
+			ReadXml(reader);
+		}
+
+		/// <summary>Writes the non-null field values, then each non-empty member collection under the name of its property.</summary>
+		internal void WriteXml(XmlWriter writer, XmlFormatAspect aspects)
+		{
+			for(int i = 0; i < _fields.Count; i++)
+			{
+				object value = _fields[i].CurrentValue;
+				if(value == null)
+				{
+					continue;
+				}
+				string text = EntityField2.ToXmlText(value);
+				writer.WriteStartElement(_fields[i].Name);
+				if((aspects & XmlFormatAspect.MLTextInCDataBlocks) != 0 && text.Contains("\n"))
+				{
+					writer.WriteCData(text);
+				}
+				else
+				{
+					writer.WriteString(text);
+				}
+				writer.WriteEndElement();
+			}
+			foreach(EntityCollectionBase2 collection in GetMemberEntityCollections())
+			{
+				if(collection.Count > 0)
+				{
+					writer.WriteStartElement(GetMemberCollectionPropertyName(collection));
+					collection.WriteEntities(writer, aspects);
+					writer.WriteEndElement();
+				}
+			}
+		}
+
+		/// <summary>The name of the property that holds the member collection.</summary>
+		private string GetMemberCollectionPropertyName(EntityCollectionBase2 collection)
+		{
+			foreach(PropertyInfo property in GetType().GetProperties())
+			{
+				if(property.IsDefined(typeof(TypeContainedAttribute), true) && ReferenceEquals(property.GetValue(this, null), collection))
+				{
+					return property.Name;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>Reads what WriteXml wrote, inside the element the reader is on, and that element's end.</summary>
+		internal void ReadXml(XmlReader reader)
+		{
+			object[] values = new object[_fields.Count];
+			List<KeyValuePair<string, IEntity2>> relatedEntities = new List<KeyValuePair<string, IEntity2>>();
+			bool isEmpty = reader.IsEmptyElement;
+			reader.ReadStartElement();
+			if(!isEmpty)
+			{
+				while(reader.MoveToContent() == XmlNodeType.Element)
+				{
+					IEntityField2 field = _fields[reader.LocalName];
+					if(field != null)
+					{
+						values[field.FieldIndex] = reader.ReadElementContentAsString();
+						continue;
+					}
+					string propertyName = reader.LocalName;
+					foreach(IEntity2 entity in EntityCollectionBase2.ReadEntities(reader))
+					{
+						relatedEntities.Add(new KeyValuePair<string, IEntity2>(propertyName, entity));
+					}
+				}
+				reader.ReadEndElement();
+			}
+			SetStoredValues(values);
+			foreach(KeyValuePair<string, IEntity2> relatedEntity in relatedEntities)
+			{
+				SetRelatedEntityProperty(relatedEntity.Key, relatedEntity.Value);
+			}
 		}
 
 		public abstract void SetRelatedEntityProperty(string propertyName, IEntityCore entity);
