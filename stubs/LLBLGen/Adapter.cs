@@ -161,7 +161,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				if(sorter != null)
 				{
 					IFieldPersistenceInfo sortInfo = sorter.PersistenceInfo ?? GetFieldPersistenceInfo(sorter.FieldToSortCore);
-					sql += " ORDER BY [" + sortInfo.SourceColumnName + "]" + (sorter.SortOperatorToUse == SortOperator.Descending ? " DESC" : string.Empty);
+					sql += " ORDER BY " + QualifiedColumnName(sortInfo) + (sorter.SortOperatorToUse == SortOperator.Descending ? " DESC" : string.Empty);
 				}
 				if(maxAmountOfItemsToReturn > 0)
 				{
@@ -181,7 +181,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return rows;
 		}
 
-		/// <summary>The column as [table].[column].</summary>
+		/// <summary>The column as [table].[column], as SELECT, ORDER BY and filters write it.</summary>
 		internal static string QualifiedColumnName(IFieldPersistenceInfo persistenceInfo)
 		{
 			return "[" + persistenceInfo.SourceObjectName + "].[" + persistenceInfo.SourceColumnName + "]";
