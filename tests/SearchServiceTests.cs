@@ -101,6 +101,14 @@ namespace Elvolix.Tests
         }
 
         [Fact]
+        public void AnInvalidQueryLeavesTheIndexClosed()
+        {
+            Assert.ThrowsAny<Exception>(() => _site.Search("apple AND"));
+
+            Assert.DoesNotContain(_site.IndexPath, File.ReadAllText("/proc/self/maps"));
+        }
+
+        [Fact]
         public void DebugLogsTheSearchAndTheSkippedPaths()
         {
             _site.Search("apple");

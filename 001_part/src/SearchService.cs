@@ -82,104 +82,110 @@ public class SearchService : System.Web.Services.WebService {
             return null;
         }
 
-        // Terms are parsed against the "body" field using the same StandardAnalyzer tokenization.
-        Lucene.Net.Search.Query luceneQuery = QueryParser.Parse(queryTerm, "body", new StandardAnalyzer());
-        Hits hits = searcher.Search(luceneQuery);
-
-        if (isDebug)
+        try
         {
-            FileUtils.LogToFile(logPath, string.Format("Search for term {0} returned {1} hit(s).", luceneQuery, hits.Length().ToString()));
-        }
+            // Terms are parsed against the "body" field using the same StandardAnalyzer tokenization.
+            Lucene.Net.Search.Query luceneQuery = QueryParser.Parse(queryTerm, "body", new StandardAnalyzer());
+            Hits hits = searcher.Search(luceneQuery);
 
-        for (int i = 0; i < hits.Length(); i++)
-        {
-            // limit results to max number of hits
-            if (i >= maxNoOfHits)
+            if (isDebug)
             {
-                break;
+                FileUtils.LogToFile(logPath, string.Format("Search for term {0} returned {1} hit(s).", luceneQuery, hits.Length().ToString()));
             }
 
-            Lucene.Net.Documents.Document doc = hits.Doc(i);
-            string name = doc.Get("name");
-            if(isDebug)
+            for (int i = 0; i < hits.Length(); i++)
             {
-                FileUtils.LogToFile(logPath, name);
-            }
-            string parent = doc.Get("directparent");
-            DateTime dateModified = DateField.StringToDate(doc.Get("modified"));
-            long length = Convert.ToInt64(doc.Get("length"));
+                // limit results to max number of hits
+                if (i >= maxNoOfHits)
+                {
+                    break;
+                }
+
+                Lucene.Net.Documents.Document doc = hits.Doc(i);
+                string name = doc.Get("name");
+                if(isDebug)
+                {
+                    FileUtils.LogToFile(logPath, name);
+                }
+                string parent = doc.Get("directparent");
+                DateTime dateModified = DateField.StringToDate(doc.Get("modified"));
+                long length = Convert.ToInt64(doc.Get("length"));
             
-            // skip hits filtered out by date or size
-            if (dateCriteria != string.Empty &&
-                ((dateCriteria == "<" && dateModified > dateValue) ||
-                 (dateCriteria == "=" && dateModified.ToShortDateString() != dateValue.ToShortDateString()) ||
-                 (dateCriteria == ">" && dateModified < dateValue)))
-            {
-                continue;
-            }
-
-            if (sizeCriteria != string.Empty)
-            {
-                long filterSize = 0;
-                try
-                {
-                    // The size value is in kilobytes, so "5" becomes 5120 bytes. If the text does
-                    // not parse, the limit stays at 0.
-                    filterSize = Convert.ToInt32(sizeValue.Trim()) * 1024;
-                }
-                catch
-                {
-                }
-
-                if ((sizeCriteria == "<" && length > filterSize) || (sizeCriteria == ">" && length < filterSize))
+                // skip hits filtered out by date or size
+                if (dateCriteria != string.Empty &&
+                    ((dateCriteria == "<" && dateModified > dateValue) ||
+                     (dateCriteria == "=" && dateModified.ToShortDateString() != dateValue.ToShortDateString()) ||
+                     (dateCriteria == ">" && dateModified < dateValue)))
                 {
                     continue;
                 }
-            }
 
-            // check if path is within our share list (if so, add to results)
-            string dir = Path.GetDirectoryName(parent);
-            // Index entries can outlive their files, so each hit is checked on disk.
-            if (File.Exists(parent + "\\" + name) == false)
-            {
-                if(isDebug)
+                if (sizeCriteria != string.Empty)
                 {
-                    FileUtils.LogToFile(logPath, "File does not exists: " + parent + "\\" + name);
+                    long filterSize = 0;
+                    try
+                    {
+                        // The size value is in kilobytes, so "5" becomes 5120 bytes. If the text does
+                        // not parse, the limit stays at 0.
+                        filterSize = Convert.ToInt32(sizeValue.Trim()) * 1024;
+                    }
+                    catch
+                    {
+                    }
+
+                    if ((sizeCriteria == "<" && length > filterSize) || (sizeCriteria == ">" && length < filterSize))
+                    {
+                        continue;
+                    }
                 }
-                continue;
-            }
 
-            // Names starting with "~$" are skipped.
-            if (name.StartsWith("~$"))
-                continue;
-
-            // Only hits inside a shared category folder are returned.
-            if(!IsSharedPath(sharedList, parent))
-            {
-                if (isDebug)
+                // check if path is within our share list (if so, add to results)
+                string dir = Path.GetDirectoryName(parent);
+                // Index entries can outlive their files, so each hit is checked on disk.
+                if (File.Exists(parent + "\\" + name) == false)
                 {
-                    FileUtils.LogToFile(logPath, "Path is not shared: " + parent);
+                    if(isDebug)
+                    {
+                        FileUtils.LogToFile(logPath, "File does not exists: " + parent + "\\" + name);
+                    }
+                    continue;
                 }
-                continue;
+
+                // Names starting with "~$" are skipped.
+                if (name.StartsWith("~$"))
+                    continue;
+
+                // Only hits inside a shared category folder are returned.
+                if(!IsSharedPath(sharedList, parent))
+                {
+                    if (isDebug)
+                    {
+                        FileUtils.LogToFile(logPath, "Path is not shared: " + parent);
+                    }
+                    continue;
+                }
+
+                // The physical root is stripped case-insensitively and backslashes become slashes,
+                // turning the folder into a URL path below the client's address.
+                string extendedPath = FileUtils.ReplaceEx(parent, Context.Items["physicalPath"].ToString().ToLower(), string.Empty).Replace("\\", "/");
+
+                FileContainer container = new FileContainer(parent + "\\" + name, Context.Items["dbType"].ToString(), Context.Items["connectionString"].ToString());
+
+                container.WebPath = address + "/" + extendedPath;
+                container.DateModified = dateModified;
+                container.Name = name;
+                container.Size = length;
+                container.UserId = Context.Items["userId"].ToString();
+                // Reading Description fills every lazy field while the request context still holds the
+                // connection settings.
+                string description = container.Description;  // Pre fetch description
+                matches.Add(container);
             }
-
-            // The physical root is stripped case-insensitively and backslashes become slashes,
-            // turning the folder into a URL path below the client's address.
-            string extendedPath = FileUtils.ReplaceEx(parent, Context.Items["physicalPath"].ToString().ToLower(), string.Empty).Replace("\\", "/");
-
-            FileContainer container = new FileContainer(parent + "\\" + name, Context.Items["dbType"].ToString(), Context.Items["connectionString"].ToString());
-
-            container.WebPath = address + "/" + extendedPath;
-            container.DateModified = dateModified;
-            container.Name = name;
-            container.Size = length;
-            container.UserId = Context.Items["userId"].ToString();
-            // Reading Description fills every lazy field while the request context still holds the
-            // connection settings.
-            string description = container.Description;  // Pre fetch description
-            matches.Add(container);
         }
-        searcher.Close();
+        finally
+        {
+            searcher.Close();
+        }
 
         // When nothing matches, null is returned rather than an empty array.
         if (matches.Count == 0)
