@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using ElvolixSetupHelper;
 using Mono.Data.Sqlite;
 
@@ -14,7 +13,7 @@ namespace Elvolix.Tests
 
         public TestDatabase() : this(Path.Combine(Path.GetTempPath(), "elvolix-" + Guid.NewGuid().ToString("N") + ".db"))
         {
-            foreach (string batch in Regex.Split(SqlHelper.GetSql("Elvolix.sql"), "GO\r\n"))
+            foreach (string batch in SqlHelper.GetSql("Elvolix.sql").Split(new[] { "GO\r\n" }, StringSplitOptions.RemoveEmptyEntries))
             {
                 Execute(batch);
             }

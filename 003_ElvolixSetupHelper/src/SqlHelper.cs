@@ -16,9 +16,9 @@ namespace ElvolixSetupHelper
 		{
 			SqlCommand command = new SqlCommand(sql, connection);
 			connection.Open();
-			connection.ChangeDatabase(database);
 			try
 			{
+				connection.ChangeDatabase(database);
 				command.ExecuteNonQuery();
 			}
 			catch (Exception x)
@@ -35,13 +35,17 @@ namespace ElvolixSetupHelper
 			SqlCommand command = new SqlCommand(string.Empty, connection);
 			string test = "";
 			connection.Open();
-			connection.ChangeDatabase(database);
 			try
 			{
+				connection.ChangeDatabase(database);
 				string[] s = System.Text.RegularExpressions.Regex.Split(sql, @"GO" + "\r\n");
 				
 				foreach (string eachCommand in s)
 				{
+					if (eachCommand.Trim().Length == 0)
+					{
+						continue;
+					}
 					test = eachCommand;
 					command.CommandText = eachCommand;
 					command.ExecuteNonQuery();

@@ -46,3 +46,4 @@ CREATE TABLE [Tag] (
 	[Tag] nvarchar(255) NOT NULL,
 	[FileId] uniqueidentifier NOT NULL REFERENCES [File] ([Id])
 )
+GO
