@@ -9,11 +9,13 @@ namespace NortaRio.Plugin.RTF
         public RTFParser() { }
 
         public string Extract(string path) {
-            RichTextBox richTextBox = new System.Windows.Forms.RichTextBox();
-            // LoadFile with only a path expects RTF content; a file that isn't valid RTF makes it
-            // throw.
-            richTextBox.LoadFile(path);
-            return richTextBox.Text;
+            using (RichTextBox richTextBox = new System.Windows.Forms.RichTextBox())
+            {
+                // LoadFile with only a path expects RTF content; a file that isn't valid RTF makes it
+                // throw.
+                richTextBox.LoadFile(path);
+                return richTextBox.Text;
+            }
         }
 
         public Analyzer Analyzer {
