@@ -110,10 +110,10 @@ namespace ElvolixSetupHelper
 			sql = string.Format(sql, database);
 			SqlCommand command = new SqlCommand(sql, connection);
 			connection.Open();
-			connection.ChangeDatabase("master");
 
 			try
 			{
+				connection.ChangeDatabase("master");
 				return (bool)command.ExecuteScalar();
 			}
 			catch (Exception x)
