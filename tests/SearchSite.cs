@@ -19,7 +19,7 @@ namespace Elvolix.Tests
 
         public SearchSite()
         {
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_part");
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../Elvolix.SearchService");
             Directory.CreateDirectory(Path.Combine(Root, "bin"));
             File.Copy(Path.Combine(source, "SearchService.asmx"), Path.Combine(Root, "SearchService.asmx"));
             File.Copy(Path.Combine(source, "Global.asax"), Path.Combine(Root, "Global.asax"));

@@ -7,7 +7,7 @@ SITE="$(cd "$(dirname "$0")" && pwd)"
 PORT="${PORT:-8080}"
 FASTCGI_PORT="${FASTCGI_PORT:-9000}"
 RUN="$(mktemp -d)"
-dotnet build "$SITE/SearchService.csproj"
+dotnet build "$SITE/Elvolix.SearchService.csproj"
 cat > "$RUN/nginx.conf" <<CONF
 daemon off;
 worker_processes 1;
