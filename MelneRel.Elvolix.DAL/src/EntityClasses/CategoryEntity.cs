@@ -115,9 +115,7 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 				// This runs before the per-field event, so handlers see the entity after the base
 				// post-set action.
 				base.PostFieldValueSetAction(toReturn);
-				// The properties pass the literal indices 0 to 4. Those must stay in step with the
-				// CategoryFieldIndex order, or a setter raises another field's event. Any other
-				// index falls through to default and raises nothing.
+				// Any other index falls through to default and raises nothing.
 				switch((CategoryFieldIndex)fieldIndex)
 				{
 					case CategoryFieldIndex.Id:
@@ -411,14 +409,14 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 				// A null field value is replaced by the type default. Callers cannot tell a
 				// missing Id from the default Guid, so they should use
 				// TestCurrentFieldValueForNull for that.
-				object valueToReturn = GetCurrentFieldValue(0);
+				object valueToReturn = GetCurrentFieldValue((int)CategoryFieldIndex.Id);
 				if(valueToReturn == null)
 				{
 					valueToReturn = MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.Guid));
 				}
 				return (System.Guid)valueToReturn;
 			}
-			set { SetNewFieldValue(0, value); }
+			set { SetNewFieldValue((int)CategoryFieldIndex.Id, value); }
 		}
 
 		/// <summary>Gets the value of the Category.Path field<br/><br/></summary>
@@ -426,7 +424,7 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 		{
 			get
 			{
-				object valueToReturn = GetCurrentFieldValue(1);
+				object valueToReturn = GetCurrentFieldValue((int)CategoryFieldIndex.Path);
 				if(valueToReturn == null)
 				{
 					// A null Path reads as whatever the string type default is. Use the null test
@@ -435,7 +433,7 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 				}
 				return (System.String)valueToReturn;
 			}
-			set { SetNewFieldValue(1, value); }
+			set { SetNewFieldValue((int)CategoryFieldIndex.Path, value); }
 		}
 
 		/// <summary>Gets the value of the Category.Description field<br/><br/></summary>
@@ -443,14 +441,14 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 		{
 			get
 			{
-				object valueToReturn = GetCurrentFieldValue(2);
+				object valueToReturn = GetCurrentFieldValue((int)CategoryFieldIndex.Description);
 				if(valueToReturn == null)
 				{
 					valueToReturn = MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.String));
 				}
 				return (System.String)valueToReturn;
 			}
-			set { SetNewFieldValue(2, value); }
+			set { SetNewFieldValue((int)CategoryFieldIndex.Description, value); }
 		}
 
 		/// <summary>Gets the value of the Category.TermFreqVector field<br/><br/></summary>
@@ -458,7 +456,7 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 		{
 			get
 			{
-				object valueToReturn = GetCurrentFieldValue(3);
+				object valueToReturn = GetCurrentFieldValue((int)CategoryFieldIndex.TermFreqVector);
 				if(valueToReturn == null)
 				{
 					// As with the other getters, a null vector is replaced by the array type
@@ -467,7 +465,7 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 				}
 				return (System.Byte[])valueToReturn;
 			}
-			set { SetNewFieldValue(3, value); }
+			set { SetNewFieldValue((int)CategoryFieldIndex.TermFreqVector, value); }
 		}
 
 		/// <summary>Gets the value of the Category.Shared field<br/><br/></summary>
@@ -475,7 +473,7 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 		{
 			get
 			{
-				object valueToReturn = GetCurrentFieldValue(4);
+				object valueToReturn = GetCurrentFieldValue((int)CategoryFieldIndex.Shared);
 				if(valueToReturn == null)
 				{
 					// A null Shared reads as the Boolean default (false), the same as a stored
@@ -484,7 +482,7 @@ namespace MelneRel.Elvolix.DAL.EntityClasses
 				}
 				return (System.Boolean)valueToReturn;
 			}
-			set { SetNewFieldValue(4, value); }
+			set { SetNewFieldValue((int)CategoryFieldIndex.Shared, value); }
 		}
 		
 		/// <summary>Gets the type of the hierarchy this entity is in.</summary>
