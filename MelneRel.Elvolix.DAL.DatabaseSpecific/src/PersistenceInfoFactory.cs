@@ -146,9 +146,9 @@ namespace MelneRel.Elvolix.DAL.DatabaseSpecific
 			// be stored as sent; the length limit is 500.
 			bucket.AddFieldPersistenceInfo("Path", new FieldPersistenceInfo("Elvolix", "dbo", "Category", "Path", false, (int)SqlDbType.VarChar, 500, 0, 0, false, "", null, typeof(System.String)));
 			bucket.AddFieldPersistenceInfo("Description", new FieldPersistenceInfo("Elvolix", "dbo", "Category", "Description", true, (int)SqlDbType.NVarChar, 500, 0, 0, false, "", null, typeof(System.String)));
-			// A length of 2147483647 (int.MaxValue) is the size of an unbounded image column; the
-			// bytes map to Byte[].
-			bucket.AddFieldPersistenceInfo("TermFreqVector", new FieldPersistenceInfo("Elvolix", "dbo", "Category", "TermFreqVector", true, (int)SqlDbType.Image, 2147483647, 0, 0, false, "", null, typeof(System.Byte[])));
+			// A length of int.MaxValue is the size of an unbounded image column; the bytes map
+			// to Byte[].
+			bucket.AddFieldPersistenceInfo("TermFreqVector", new FieldPersistenceInfo("Elvolix", "dbo", "Category", "TermFreqVector", true, (int)SqlDbType.Image, int.MaxValue, 0, 0, false, "", null, typeof(System.Byte[])));
 			bucket.AddFieldPersistenceInfo("Shared", new FieldPersistenceInfo("Elvolix", "dbo", "Category", "Shared", false, (int)SqlDbType.Bit, 0, 0, 0, false, "", null, typeof(System.Boolean)));
 
 			return bucket;
@@ -165,9 +165,9 @@ namespace MelneRel.Elvolix.DAL.DatabaseSpecific
 			bucket.AddFieldPersistenceInfo("Id", new FieldPersistenceInfo("Elvolix", "dbo", "EventLog", "Id", false, (int)SqlDbType.UniqueIdentifier, 0, 0, 0, false, "", null, typeof(System.Guid)));
 			// EventTime is a non-nullable SQL datetime, so it must be set before saving.
 			bucket.AddFieldPersistenceInfo("EventTime", new FieldPersistenceInfo("Elvolix", "dbo", "EventLog", "EventTime", false, (int)SqlDbType.DateTime, 0, 0, 0, false, "", null, typeof(System.DateTime)));
-			// 2147483647 marks an unbounded nvarchar column; EventMessage is also non-nullable, so
+			// int.MaxValue marks an unbounded nvarchar column; EventMessage is also non-nullable, so
 			// it must be set before saving.
-			bucket.AddFieldPersistenceInfo("EventMessage", new FieldPersistenceInfo("Elvolix", "dbo", "EventLog", "EventMessage", false, (int)SqlDbType.NVarChar, 2147483647, 0, 0, false, "", null, typeof(System.String)));
+			bucket.AddFieldPersistenceInfo("EventMessage", new FieldPersistenceInfo("Elvolix", "dbo", "EventLog", "EventMessage", false, (int)SqlDbType.NVarChar, int.MaxValue, 0, 0, false, "", null, typeof(System.String)));
 
 			return bucket;
 		}
@@ -187,7 +187,7 @@ namespace MelneRel.Elvolix.DAL.DatabaseSpecific
 			// type is Int32.
 			bucket.AddFieldPersistenceInfo("Size", new FieldPersistenceInfo("Elvolix", "dbo", "File", "Size", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32)));
 			bucket.AddFieldPersistenceInfo("DateModified", new FieldPersistenceInfo("Elvolix", "dbo", "File", "DateModified", true, (int)SqlDbType.DateTime, 0, 0, 0, false, "", null, typeof(System.DateTime)));
-			bucket.AddFieldPersistenceInfo("Description", new FieldPersistenceInfo("Elvolix", "dbo", "File", "Description", true, (int)SqlDbType.NVarChar, 2147483647, 0, 0, false, "", null, typeof(System.String)));
+			bucket.AddFieldPersistenceInfo("Description", new FieldPersistenceInfo("Elvolix", "dbo", "File", "Description", true, (int)SqlDbType.NVarChar, int.MaxValue, 0, 0, false, "", null, typeof(System.String)));
 			bucket.AddFieldPersistenceInfo("Hash", new FieldPersistenceInfo("Elvolix", "dbo", "File", "Hash", true, (int)SqlDbType.NVarChar, 500, 0, 0, false, "", null, typeof(System.String)));
 			// The field name SourceUrl differs in case from the column name SourceURL; lookups use
 			// the field name.

@@ -46,9 +46,9 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 					toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.EntityField2("Description", "CategoryEntity", typeof(System.String), MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.String)), false, (int)fieldIndex, 500, 0, 0, false, false, true);
 					break;
 				case CategoryFieldIndex.TermFreqVector:
-					// Passing 2147483647, which is int.MaxValue, as the length leaves the byte
-					// array without a practical size limit.
-					toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.EntityField2("TermFreqVector", "CategoryEntity", typeof(System.Byte[]), MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.Byte[])), false, (int)fieldIndex, 2147483647, 0, 0, false, false, true);
+					// Passing int.MaxValue as the length leaves the byte array without a practical
+					// size limit.
+					toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.EntityField2("TermFreqVector", "CategoryEntity", typeof(System.Byte[]), MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.Byte[])), false, (int)fieldIndex, int.MaxValue, 0, 0, false, false, true);
 					break;
 				case CategoryFieldIndex.Shared:
 					// A Boolean needs no length, so that argument and scale and precision are all
@@ -79,7 +79,7 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 				case EventLogFieldIndex.EventMessage:
 					// The message length is int.MaxValue, so messages of any size fit and none are
 					// truncated by this definition.
-					toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.EntityField2("EventMessage", "EventLogEntity", typeof(System.String), MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.String)), false, (int)fieldIndex, 2147483647, 0, 0, false, false, false);
+					toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.EntityField2("EventMessage", "EventLogEntity", typeof(System.String), MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.String)), false, (int)fieldIndex, int.MaxValue, 0, 0, false, false, false);
 					break;
 				default:
 					break;
@@ -116,7 +116,7 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 				case FileFieldIndex.Description:
 					// Description is unbounded text here, while Category's Description is capped
 					// at 500.
-					toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.EntityField2("Description", "FileEntity", typeof(System.String), MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.String)), false, (int)fieldIndex, 2147483647, 0, 0, false, false, true);
+					toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.EntityField2("Description", "FileEntity", typeof(System.String), MelneRel.Elvolix.DAL.HelperClasses.TypeDefaultValue.GetDefaultValue(typeof(System.String)), false, (int)fieldIndex, int.MaxValue, 0, 0, false, false, true);
 					break;
 				case FileFieldIndex.Hash:
 					// Hash is stored as a string of up to 500 characters.
