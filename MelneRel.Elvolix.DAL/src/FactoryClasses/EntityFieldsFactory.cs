@@ -62,11 +62,10 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 		/// <returns>A newly initialized CategoryEntity.CategoryEntityFields instance</returns>
 		private static IEntityFields2 CreateCategoryEntityFields()
 		{
-			// The count 5 must equal the number of CategoryFieldIndex values. The loop casts each
-			// index from 0 to 4 to the enum, so a mismatch leaves a slot empty or builds a field
-			// for an undefined index.
-			IEntityFields2 fields = new EntityFields2(5, InheritanceInfoProviderSingleton.GetInstance());
-			for(int i = 0; i<5; i++)
+			// The loop casts each index below AmountOfFields to the enum, so CategoryFieldIndex
+			// must define exactly the values from 0 up to it.
+			IEntityFields2 fields = new EntityFields2((int)CategoryFieldIndex.AmountOfFields, InheritanceInfoProviderSingleton.GetInstance());
+			for(int i = 0; i<(int)CategoryFieldIndex.AmountOfFields; i++)
 			{
 				fields[i] = EntityFieldFactory.Create((CategoryFieldIndex)i);
 			}
@@ -77,9 +76,8 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 		/// <returns>A newly initialized EventLogEntity.EventLogEntityFields instance</returns>
 		private static IEntityFields2 CreateEventLogEntityFields()
 		{
-			// Three slots, so EventLogFieldIndex must define exactly the values 0 to 2.
-			IEntityFields2 fields = new EntityFields2(3, InheritanceInfoProviderSingleton.GetInstance());
-			for(int i = 0; i<3; i++)
+			IEntityFields2 fields = new EntityFields2((int)EventLogFieldIndex.AmountOfFields, InheritanceInfoProviderSingleton.GetInstance());
+			for(int i = 0; i<(int)EventLogFieldIndex.AmountOfFields; i++)
 			{
 				fields[i] = EntityFieldFactory.Create((EventLogFieldIndex)i);
 			}
@@ -90,9 +88,8 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 		/// <returns>A newly initialized File.FileEntityFields instance</returns>
 		private static IEntityFields2 CreateFileEntityFields()
 		{
-			// Eight slots, so FileFieldIndex must define exactly the values 0 to 7.
-			IEntityFields2 fields = new EntityFields2(8, InheritanceInfoProviderSingleton.GetInstance());
-			for(int i = 0; i<8; i++)
+			IEntityFields2 fields = new EntityFields2((int)FileFieldIndex.AmountOfFields, InheritanceInfoProviderSingleton.GetInstance());
+			for(int i = 0; i<(int)FileFieldIndex.AmountOfFields; i++)
 			{
 				fields[i] = EntityFieldFactory.Create((FileFieldIndex)i);
 			}
@@ -103,9 +100,8 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 		/// <returns>A newly initialized FileHistory.FileHistoryEntityFields instance</returns>
 		private static IEntityFields2 CreateFileHistoryEntityFields()
 		{
-			// Seven slots, so FileHistoryFieldIndex must define exactly the values 0 to 6.
-			IEntityFields2 fields = new EntityFields2(7, InheritanceInfoProviderSingleton.GetInstance());
-			for(int i = 0; i<7; i++)
+			IEntityFields2 fields = new EntityFields2((int)FileHistoryFieldIndex.AmountOfFields, InheritanceInfoProviderSingleton.GetInstance());
+			for(int i = 0; i<(int)FileHistoryFieldIndex.AmountOfFields; i++)
 			{
 				fields[i] = EntityFieldFactory.Create((FileHistoryFieldIndex)i);
 			}
@@ -116,10 +112,10 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 		/// <returns>A newly initialized RuleEntity.RuleEntityFields instance</returns>
 		private static IEntityFields2 CreateRuleEntityFields()
 		{
-			// Five slots, one for each Rule field (Id, Name, Expression, SortOrder, FolderPath).
+			// One slot for each Rule field (Id, Name, Expression, SortOrder, FolderPath).
 			// RuleEntity's switch and custom property tables assume this same set.
-			IEntityFields2 fields = new EntityFields2(5, InheritanceInfoProviderSingleton.GetInstance());
-			for(int i = 0; i<5; i++)
+			IEntityFields2 fields = new EntityFields2((int)RuleFieldIndex.AmountOfFields, InheritanceInfoProviderSingleton.GetInstance());
+			for(int i = 0; i<(int)RuleFieldIndex.AmountOfFields; i++)
 			{
 				fields[i] = EntityFieldFactory.Create((RuleFieldIndex)i);
 			}
@@ -130,9 +126,8 @@ namespace MelneRel.Elvolix.DAL.FactoryClasses
 		/// <returns>A newly initialized TagEntity.TagEntityFields instance</returns>
 		private static IEntityFields2 CreateTagEntityFields()
 		{
-			// Three slots, so TagFieldIndex must define exactly the values 0 to 2.
-			IEntityFields2 fields = new EntityFields2(3, InheritanceInfoProviderSingleton.GetInstance());
-			for(int i = 0; i<3; i++)
+			IEntityFields2 fields = new EntityFields2((int)TagFieldIndex.AmountOfFields, InheritanceInfoProviderSingleton.GetInstance());
+			for(int i = 0; i<(int)TagFieldIndex.AmountOfFields; i++)
 			{
 				fields[i] = EntityFieldFactory.Create((TagFieldIndex)i);
 			}
