@@ -146,8 +146,7 @@ public class FileContainer
     /// </summary>
     private void FetchFileInfoFromDb()
     {
-        FileEntity file = null;
-        file = FileUtils.GetFileInfo(_path, _dbType, _connectionString);
+        FileEntity file = FileUtils.GetFileInfo(_path, _dbType, _connectionString);
         // Null means no row has this path; the fields stay at their defaults.
         if (file != null)
         {

@@ -32,14 +32,13 @@ using MelneRel.Elvolix.DAL.FactoryClasses;
             FileEntity file = new FileEntity();
             using (IDataAccessAdapter adapter = FileUtils.CreateAdapter(dbType, connectionString))
             {
-                bool exists = true;
                 // Tags are prefetched in the same call so that FileContainer can enumerate
                 // file.Tags without another query.
                 PrefetchPath2 path = new PrefetchPath2((int)EntityType.FileEntity);
                 path.Add(FileEntity.PrefetchPathTags);
 
                 // The lookup uses the unique constraint on Path, so at most one row can match.
-                exists = adapter.FetchEntityUsingUniqueConstraint(file, (new PredicateExpression(FileFields.Path == filePath)), path);
+                bool exists = adapter.FetchEntityUsingUniqueConstraint(file, new PredicateExpression(FileFields.Path == filePath), path);
 
                 if (exists)
                 {

@@ -43,8 +43,7 @@ public class SearchService : System.Web.Services.WebService {
         // A missing or unreadable Debug setting leaves debugging off.
         try
         {
-            System.Configuration.Configuration webConfig =null;
-            webConfig = System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration(Context.Request.ApplicationPath);
+            System.Configuration.Configuration webConfig = System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration(Context.Request.ApplicationPath);
             debug = webConfig.AppSettings.Settings["Debug"].Value.ToLower();
         }
         catch
@@ -66,10 +65,9 @@ public class SearchService : System.Web.Services.WebService {
 
         IndexSearcher searcher = null;
         
-        string test = queryTerm;
         // A blank query returns null instead of an empty array, and so does an index that cannot
         // be opened. A null queryTerm throws here.
-        if(test.Trim(' ') == string.Empty)
+        if(queryTerm.Trim(' ') == string.Empty)
         {
             return null;
         }
@@ -90,7 +88,7 @@ public class SearchService : System.Web.Services.WebService {
 
             if (isDebug)
             {
-                FileUtils.LogToFile(logPath, string.Format("Search for term {0} returned {1} hit(s).", luceneQuery, hits.Length().ToString()));
+                FileUtils.LogToFile(logPath, string.Format("Search for term {0} returned {1} hit(s).", luceneQuery, hits.Length()));
             }
 
             for (int i = 0; i < hits.Length(); i++)
@@ -140,7 +138,6 @@ public class SearchService : System.Web.Services.WebService {
                 }
 
                 // check if path is within our share list (if so, add to results)
-                string dir = Path.GetDirectoryName(parent);
                 // Index entries can outlive their files, so each hit is checked on disk.
                 if (File.Exists(parent + "\\" + name) == false)
                 {
