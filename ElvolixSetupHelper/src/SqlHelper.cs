@@ -33,27 +33,27 @@ namespace ElvolixSetupHelper
 		public static void ExecuteBatchSql(SqlConnection connection, string database, string sql)
 		{
 			SqlCommand command = new SqlCommand(string.Empty, connection);
-			string test = "";
+			string currentCommand = "";
 			connection.Open();
 			try
 			{
 				connection.ChangeDatabase(database);
-				string[] s = System.Text.RegularExpressions.Regex.Split(sql, @"GO" + "\r\n");
+				string[] commands = System.Text.RegularExpressions.Regex.Split(sql, @"GO" + "\r\n");
 				
-				foreach (string eachCommand in s)
+				foreach (string eachCommand in commands)
 				{
 					if (eachCommand.Trim().Length == 0)
 					{
 						continue;
 					}
-					test = eachCommand;
+					currentCommand = eachCommand;
 					command.CommandText = eachCommand;
 					command.ExecuteNonQuery();
 				}
 			}
 			catch (Exception x)
 			{
-				MessageBox.Show("An installation error has occured:" + test + " Please contact Vendorix support.", 
+				MessageBox.Show("An installation error has occured:" + currentCommand + " Please contact Vendorix support.", 
 					"Installation error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				throw x;
 			}
